@@ -162,8 +162,8 @@ namespace Calvelin.Scaner.SS
         public ss_CustomBcsBand() : this(parent: null) { }
         public ss_CustomBcsBand(ParamDb_Node parent) : base(parent)
         {
-            this.Lower = new FrequencyItem(this, _RadixWriteForFile: true);
-            this.Upper = new FrequencyItem(this, _RadixWriteForFile: true);
+            this.Lower = new FrequencyItem(this, bAccept0MHz: true);
+            this.Upper = new FrequencyItem(this, bAccept0MHz: true);
             this.BandEnable = new OnOffItem(this, "", false);
             this.CommandTag = "CustomBroadcastScreen";
 
@@ -727,8 +727,8 @@ namespace Calvelin.Scaner.SS
                 // slots, are dropped here rather than stored.
                 for (int i = 2; i < Parameter.Length; i++)
                 {
-                    FrequencyItem fq = new FrequencyItem(parent: this);
-                    fq.FromFile(valueString: Parameter[i]);
+                    FrequencyItem fq = new FrequencyItem(owner: this);
+                    fq.FromFile(sz: Parameter[i]);
 
                     // Only in-range frequencies are kept, so Reserve padding from a partly filled
                     // line does not turn into list entries.
@@ -827,7 +827,7 @@ namespace Calvelin.Scaner.SS
             // valid range. That out-of-range reply is the end-of-list marker and is never added.
             while (true)
             {
-                FrequencyItem fq = new FrequencyItem(parent: this);
+                FrequencyItem fq = new FrequencyItem(owner: this);
                 this.SioCommand = "GLF";
                 this.SioItems = new ItemClass[] { fq };
                 ReceiveFromTarget(rmt, this.SioCommand, this.SioItems);
@@ -888,7 +888,7 @@ namespace Calvelin.Scaner.SS
             // Polled until an out-of-range frequency comes back, which ends the list.
             while (true)
             {
-                FrequencyItem fq = new FrequencyItem(parent: this);
+                FrequencyItem fq = new FrequencyItem(owner: this);
                 this.SioCommand = "GIE";
                 this.SioItems = new ItemClass[] { fq };
                 ReceiveFromTarget(rmt, this.SioCommand, this.SioItems);
@@ -1097,20 +1097,10 @@ namespace Calvelin.Scaner.SS
 
         private ss_ServiceRange SearchBank(int bankno)
         {
-            // Only bank numbers 2 to 23 are accepted. Anything else, including a failed lookup,
-            // returns null and the caller ignores the line.
-            if (2 <= bankno && bankno <= 23)
-            {
-                // Bank numbers start at 2, so bank n maps to list index n - 2. For example, bank 2
-                // gives index 0 and bank 23 gives index 21. The count check returns null when the
-                // model left out the later banks.
-                if (this.BankList.Count > (bankno - 1) - 1)
-                {
-                    return this.BankList[(bankno - 1) - 1];
-                }
-            }
-
-            return null;
+            // The bank is found by its id, because the ids do not follow the list order (the 260
+            // table has 24 between 17 and 18). An id the model left out returns null and the caller
+            // ignores the line.
+            return this.BankList.Find(b => b.MyId.Value == bankno);
         }
 
         public override void ReadFromTarget(System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e, Remote rmt)
