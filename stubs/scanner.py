@@ -1,6 +1,6 @@
 # Stand-in for the scanner device, for tests only: not part of the program.
 # Usage: python3 stubs/scanner.py MODEL PTY_PATH (see stubs/scanner.sh)
-import os, sys, tty
+import os, sys, termios, tty
 
 KEYED = "CBS CIN BNM CSP SVL SSP BDF".split()
 PLAIN = ("PBS BLT BKL DUD BSV KBP CNT SCN VOL SQL PRI SHK WXS OMS SCO CLC "
@@ -47,7 +47,7 @@ def answer(f):
 
 
 fd = os.open(sys.argv[2], os.O_RDWR | os.O_NOCTTY)
-tty.setraw(fd)
+tty.setraw(fd, termios.TCSANOW)  # keeps what was sent before it started
 buf = b""
 while True:
     data = os.read(fd, 4096)

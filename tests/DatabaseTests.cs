@@ -16,7 +16,7 @@ namespace Tests
             return File.ReadAllText(path);
         }
 
-        static void Edit()
+        internal static void Edit()
         {
             var bank = (hpdbConventional)Database.ChannelDatabase.SystemList[2];
             Assert.True(bank.NameTag.FromGui("Police"));

@@ -468,7 +468,7 @@ namespace BCD160DN_SS
             if (Settings.TargetModel == TargetFamily.BC160J)
                 return "SS for BC160J-WED(*.ss_bc160j_wed)|*.ss_bc160j_wed";
             else if (Settings.TargetModel == TargetFamily.BC260J)
-                return "BC260J SS(*.bcd260dn_ss)|*.bcd260dn_ss";
+                return "SS for BC260J-WED(*.ss_bc260j_wed)|*.ss_bc260j_wed";
             else if (Settings.TargetModel == TargetFamily.UBCD160DN)
                 return "UBCD160DN SS(*.ubcd160dn_ss)|*.ubcd160dn_ss";
             else
