@@ -40,7 +40,6 @@ namespace Calvelin.Scaner.SS
             menu.Items.Add("Paste", null, delegate { Paste(); });
             menu.Items.Add("Select all", null, delegate { view.SelectAll(); });
             grid.ContextMenuStrip = menu;
-            grid.KeyDown += new KeyEventHandler(Grid_KeyDown);
         }
 
         public override void SetToControl()
@@ -133,18 +132,26 @@ namespace Calvelin.Scaner.SS
             }
         }
 
-        void Grid_KeyDown(object sender, KeyEventArgs e)
+        /// <summary>
+        /// Ctrl+C and Ctrl+V on the grid, taken here before the grid would start editing the cell
+        /// with them; inside a cell being edited they stay the text box's own.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (e.Control && e.KeyCode == Keys.C)
+            if (!grid.IsCurrentCellInEditMode)
             {
-                Copy();
-                e.Handled = true;
+                if (keyData == (Keys.Control | Keys.C))
+                {
+                    Copy();
+                    return true;
+                }
+                if (keyData == (Keys.Control | Keys.V))
+                {
+                    Paste();
+                    return true;
+                }
             }
-            else if (e.Control && e.KeyCode == Keys.V)
-            {
-                Paste();
-                e.Handled = true;
-            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }
