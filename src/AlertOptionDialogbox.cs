@@ -22,7 +22,7 @@ namespace Calvelin.Scaner.SS
             }
             Fill(comboBox_Tone, item.AlertTone);
             Fill(comboBox_Volume, item.AlertVolume);
-            DialogBoxLayout.Build(this, new Control[] { comboBox_Tone, comboBox_Volume }, OK_Click);
+            DialogBoxLayout.Build(this, new Control[] { new Label() { Text = item.AlertTone.TitleName }, comboBox_Tone, new Label() { Text = item.AlertVolume.TitleName }, comboBox_Volume }, OK_Click);
         }
 
         private static void Fill(ComboBox box, ListItem list)

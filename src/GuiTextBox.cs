@@ -11,6 +11,7 @@ namespace Calvelin.Scaner.SS
     {
         TextBox control;
         ItemClass item;
+        bool refusing;
 
         public GuiTextBox(TextBox control, ItemClass item)
         {
@@ -59,9 +60,16 @@ namespace Calvelin.Scaner.SS
 
         void Control_Validating(object sender, CancelEventArgs e)
         {
-            if (!WriteBack())
+            // Mono validates twice on one click into another control; the second, while the
+            // first refusal is still being handled, is refused without a second message.
+            if (refusing || !WriteBack())
             {
                 e.Cancel = true;
+                if (!refusing)
+                {
+                    refusing = true;
+                    control.BeginInvoke(new MethodInvoker(delegate { refusing = false; }));
+                }
             }
         }
     }
