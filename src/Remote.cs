@@ -12,7 +12,7 @@ namespace Calvelin.Scaner.SS
     {
         private SerialPort port;
 
-        public int Timeout = 2000;
+        private const int Timeout = 2000;
 
         public void Open(string PortName)
         {
