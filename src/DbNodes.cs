@@ -246,7 +246,7 @@ namespace Calvelin.Scaner.SS
             for (int i = 0; i < Channels; i++)
             {
                 hpdbCFrequency ch = i < ChannelList.Count ? ChannelList[i] : new hpdbCFrequency(this);
-                ch.MyId.Value = (MyId.Value - 1) * Channels + i + 1;
+                ch.MyId.Value = SlotId(i);
                 ch.WriteToTarget(worker, e, rmt);
             }
         }
@@ -254,8 +254,13 @@ namespace Calvelin.Scaner.SS
         private hpdbCFrequency NewChannel(int index)
         {
             hpdbCFrequency ch = new hpdbCFrequency(this);
-            ch.MyId.Value = (MyId.Value - 1) * Channels + index + 1;
+            ch.MyId.Value = SlotId(index);
             return ch;
+        }
+
+        private int SlotId(int index)
+        {
+            return (MyId.Value - 1) * Channels + index + 1;
         }
     }
 
