@@ -251,6 +251,14 @@ namespace Calvelin.Scaner.SS
             }
         }
 
+        public override void NumberRows()
+        {
+            for (int i = 0; i < ChannelList.Count; i++)
+            {
+                ChannelList[i].MyId.Value = SlotId(i);
+            }
+        }
+
         private hpdbCFrequency NewChannel(int index)
         {
             hpdbCFrequency ch = new hpdbCFrequency(this);
@@ -526,11 +534,14 @@ namespace Calvelin.Scaner.SS
     }
 
     /// <summary>
-    /// The step and modulation the scanner uses in each band.
+    /// The step and modulation the scanner uses in each band. The file's BandDefault lines replace
+    /// the default bands. On file and on the scanner the rows are numbered by their place; the
+    /// scanner's slots without a row are sent empty, and a read keeps the slots that hold a band.
     /// </summary>
     public class DbBandDefaults : DbRows<ss_BandDefaultElement>
     {
         public List<ss_BandDefaultElement> List;
+        bool readFromFile;
 
         static readonly decimal[,] Bands =
         {
@@ -538,18 +549,80 @@ namespace Calvelin.Scaner.SS
             { 225m, 400m }, { 400m, 512m }, { 806m, 960m }, { 1240m, 1300m }
         };
 
+        public static readonly int Slots = Bands.GetLength(0);
+
         public DbBandDefaults() : this(null) { }
         public DbBandDefaults(ParamDb_Node parent) : base(parent, "BandDefault")
         {
             List = Rows;
-            for (int i = 0; i < Bands.GetLength(0); i++)
+            for (int i = 0; i < Slots; i++)
             {
                 ss_BandDefaultElement b = new ss_BandDefaultElement(this);
-                b.MyId.Value = i + 1;
                 b.Lower.Value = FrequencyLib.ToUInt32(Bands[i, 0]);
                 b.Upper.Value = FrequencyLib.ToUInt32(Bands[i, 1]);
                 List.Add(b);
             }
+            NumberRows();
+        }
+
+        public override void ReadFile(string CmdTag, string[] Parameter)
+        {
+            if (!readFromFile)
+            {
+                List.Clear();
+                readFromFile = true;
+            }
+            ss_BandDefaultElement b = new ss_BandDefaultElement(this);
+            b.ReadFile(CmdTag, Parameter);
+            List.Add(b);
+        }
+
+        public override void WriteFile(StreamWriter hFile)
+        {
+            NumberRows();
+            base.WriteFile(hFile);
+        }
+
+        public override void ReadFromTarget(BackgroundWorker worker, DoWorkEventArgs e, Remote rmt)
+        {
+            List.Clear();
+            for (int i = 0; i < Slots; i++)
+            {
+                if (worker.CancellationPending) { e.Cancel = true; return; }
+                ss_BandDefaultElement b = Slot(i);
+                b.ReadFromTarget(worker, e, rmt);
+                if (b.Upper.Value != 0)
+                {
+                    List.Add(b);
+                }
+            }
+        }
+
+        public override void WriteToTarget(BackgroundWorker worker, DoWorkEventArgs e, Remote rmt)
+        {
+            for (int i = 0; i < Slots; i++)
+            {
+                if (worker.CancellationPending) { e.Cancel = true; return; }
+                Slot(i).WriteToTarget(worker, e, rmt);
+            }
+        }
+
+        public override void NumberRows()
+        {
+            for (int i = 0; i < List.Count; i++)
+            {
+                List[i].MyId.Value = i + 1;
+            }
+        }
+
+        /// <summary>
+        /// The row at place i numbered i + 1, or an empty band when no row is there.
+        /// </summary>
+        private ss_BandDefaultElement Slot(int i)
+        {
+            ss_BandDefaultElement b = i < List.Count ? List[i] : new ss_BandDefaultElement(this);
+            b.MyId.Value = i + 1;
+            return b;
         }
     }
 
@@ -566,19 +639,13 @@ namespace Calvelin.Scaner.SS
             Title = "Band";
             Lower = new FrequencyItem(this);
             Upper = new FrequencyItem(this);
+            Lower.Title = "Lower";
+            Upper.Title = "Upper";
             Step = new StepItem(this);
             Modulation = new ModulationItem(this);
         }
 
-        internal override ItemClass[] GuiItems { get { return new ItemClass[] { Step, Modulation }; } }
-        internal override ItemClass[] FileItems { get { return new ItemClass[] { MyId, Step, Modulation }; } }
-        internal override ItemClass[] SioItems { get { return new ItemClass[] { MyId, Lower, Upper, Step, Modulation }; } }
-
-        public override string RowHeader(int row)
-        {
-            return Lower.ToString() + " - " + Upper.ToString();
-        }
-
-        public override int RowHeadersWidth { get { return 20; } }
+        internal override ItemClass[] GuiItems { get { return new ItemClass[] { Lower, Upper, Step, Modulation }; } }
+        internal override ItemClass[] FileItems { get { return new ItemClass[] { MyId, Lower, Upper, Step, Modulation }; } }
     }
 }

@@ -31,9 +31,9 @@ namespace Calvelin.Scaner.SS
             {
                 menu.Items.Add("Add row", null, AddRow);
                 menu.Items.Add("Delete row", null, DeleteRows);
+                menu.Items.Add("Move up", null, delegate { Run(view.SlideUp); });
+                menu.Items.Add("Move down", null, delegate { Run(view.SlideDown); });
             }
-            menu.Items.Add("Move up", null, delegate { Run(view.SlideUp); });
-            menu.Items.Add("Move down", null, delegate { Run(view.SlideDown); });
             menu.Items.Add("Clear", null, delegate { Run(view.Clear); });
             menu.Items.Add(new ToolStripSeparator());
             menu.Items.Add("Copy", null, delegate { Copy(); });
@@ -47,9 +47,13 @@ namespace Calvelin.Scaner.SS
             view.SetToControl();
         }
 
+        /// <summary>
+        /// Writes the grid's rows, in their order, back to the list and numbers them.
+        /// </summary>
         public override void GetFormControl()
         {
             view.GetFormControl();
+            parent.NumberRows();
         }
 
         public override void EndEdit()
@@ -67,6 +71,7 @@ namespace Calvelin.Scaner.SS
             {
                 SentinelMessage.Show(ex.Message);
             }
+            GetFormControl();
         }
 
         void AddRow(object sender, EventArgs e)
@@ -80,6 +85,7 @@ namespace Calvelin.Scaner.SS
             TChildren row = new TChildren();
             row.Parent = parent;
             view.Append(row, true);
+            GetFormControl();
         }
 
         void DeleteRows(object sender, EventArgs e)
@@ -108,6 +114,7 @@ namespace Calvelin.Scaner.SS
             // Row headers show the row number.
             view.Refresh();
             parent.Modified = true;
+            GetFormControl();
         }
 
         void Copy()
@@ -122,36 +129,23 @@ namespace Calvelin.Scaner.SS
 
         void Paste()
         {
+            string text = Clipboard.GetText();
+            // The lines a paste from one cell fills, counted as GuiGridView.Paste splits them.
+            int lines = text.Replace("\r\n", "\n").Replace('\r', '\n').TrimEnd('\n').Split('\n').Length;
+            if (grid.CurrentCell != null && grid.SelectedCells.Count == 1 && grid.CurrentCell.RowIndex + lines > maxRows)
+            {
+                SentinelMessage.Show(SntlMsgId.OverLimit);
+                return;
+            }
             try
             {
-                view.Paste(Clipboard.GetText());
+                view.Paste(text);
             }
             catch (ApplicationException ex)
             {
                 SentinelMessage.Show(SntlMsgId.FailurePaste, ex.Message);
             }
-        }
-
-        /// <summary>
-        /// Ctrl+C and Ctrl+V on the grid, taken here before the grid would start editing the cell
-        /// with them; inside a cell being edited they stay the text box's own.
-        /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (!grid.IsCurrentCellInEditMode)
-            {
-                if (keyData == (Keys.Control | Keys.C))
-                {
-                    Copy();
-                    return true;
-                }
-                if (keyData == (Keys.Control | Keys.V))
-                {
-                    Paste();
-                    return true;
-                }
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
+            GetFormControl();
         }
     }
 }

@@ -526,11 +526,12 @@ namespace Calvelin.Scaner.SS
                 int ChannelsRequested = rowPosition + RowLines.Length - control.RowCount;
                 if (bVariableRows)
                 {
-                    // Each new TChildren made here is discarded, so no rows are added here; rows
-                    // past the end still throw below.
+                    // Lines past the last row go into new rows, appended here with their parent.
                     for (int n = 0; n < ChannelsRequested; n++)
                     {
                         TChildren a = new TChildren();
+                        a.Parent = Parent;
+                        Append(a, true);
                     }
                 }
 

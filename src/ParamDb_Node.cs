@@ -151,6 +151,14 @@ namespace Calvelin.Scaner.SS
             }
         }
 
+        /// <summary>
+        /// Numbers the rows this node holds by their place; nodes whose rows keep their own ids
+        /// leave them.
+        /// </summary>
+        public virtual void NumberRows()
+        {
+        }
+
         public virtual string RowHeader(int row)
         {
             return (row + 1).ToString();

@@ -50,6 +50,12 @@ namespace Tests
             Assert.True(Database.ServiceList.BankList[0].NameTag.FromGui("Fire"));
             Database.ServiceSearch.BankList[0].Lockout.FromGui("L/O");
             Assert.True(Database.BandDefaults.List[2].Modulation.FromGui("AM"));
+            Database.BandDefaults.List.RemoveAt(0);
+            var band = new ss_BandDefaultElement(Database.BandDefaults);
+            Assert.True(band.Lower.FromGui("430"));
+            Assert.True(band.Upper.FromGui("440"));
+            Assert.True(band.Step.FromGui("12.5Hzk"));
+            Database.BandDefaults.List.Add(band);
         }
 
         [Theory]
@@ -80,6 +86,8 @@ namespace Tests
             Assert.Equal("Tone=2 / Volume=7", Database.CloseCall.ccAlertTone.ToString());
             Assert.Equal("Police", Database.ChannelDatabase.SystemList[2].NameTag.ToString());
             Assert.Equal("162.5500", Database.SearchLockouts.FrequenciesList.Single().ToString());
+            Assert.Equal("28.0000", Database.BandDefaults.List[0].Lower.ToString());
+            Assert.Equal("440.0000 12.5Hzk", Database.BandDefaults.List[8].Upper + " " + Database.BandDefaults.List[8].Step);
             Assert.False(Database.IsModified());
         }
 

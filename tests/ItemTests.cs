@@ -138,7 +138,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PasteFillsCellsOrRefusesAShapeThatDoesNotFit()
+        public void PasteFillsCellsAddsRowsOrRefusesAShapeThatDoesNotFit()
         {
             Settings.Font = Control.DefaultFont;
             var bank = (hpdbConventional)Database.ChannelDatabase.SystemList[0];
@@ -155,7 +155,9 @@ namespace Tests
             grid.CurrentCell = grid[0, 0];
             string refused = Assert.Throws<ApplicationException>(() => view.Paste("Tower\tnot a frequency")).Message;
             Assert.Contains("You can not paste \"not a frequency\" to Frequency", refused);
-            Assert.Throws<ApplicationException>(() => view.Paste("a\nb"));
+            view.Paste("a\nb");
+            view.GetFormControl();
+            Assert.Equal("b", bank.ChannelList[1].NameTag.ToString());
         }
     }
 }

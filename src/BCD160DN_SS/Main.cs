@@ -412,7 +412,7 @@ namespace BCD160DN_SS
                     int insertIndex = tabControl1.TabPages.IndexOf(tabControl1.TabPages["tabPageBandDefaults"]);
                     tabControl1.TabPages["tabPageBandDefaults"].Dispose();
                     GuiGridPanel<DbBandDefaults, ss_BandDefaultElement> gridview =
-                        new GuiGridPanel<DbBandDefaults, ss_BandDefaultElement>(Database.BandDefaults, Database.BandDefaults.List, Database.BandDefaults.List.Count, true);
+                        new GuiGridPanel<DbBandDefaults, ss_BandDefaultElement>(Database.BandDefaults, Database.BandDefaults.List, DbBandDefaults.Slots, true);
                     gridview.SetToControl();
                     TabPage page = new TabPage("Band Defaults");
                     page.Controls.Add(gridview);
@@ -640,6 +640,8 @@ namespace BCD160DN_SS
 
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            EndEdit();
+
             saveFileDialog.Filter = getFileFilter();
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {

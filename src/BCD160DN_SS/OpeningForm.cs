@@ -22,35 +22,16 @@ namespace BCD160DN_SS
             Settings.Font = font = Properties.Settings.Default.MainWindow_Font;
 
             Text = Settings.ApplicationName;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(320, 120);
-
             Label label_Model = new Label();
             label_Model.Text = "Model:";
-            label_Model.SetBounds(12, 15, 60, 20);
             comboBox_Model.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox_Model.Items.AddRange(new object[] { "BC160J-WED", "BC260J-WED", "UBCD160DN", "UBCD260DN" });
             comboBox_Model.SelectedIndex = Settings.ConvTargetModelToIndex(Settings.TargetModel);
-            comboBox_Model.SetBounds(80, 12, 140, 20);
-
-            label_Font.SetBounds(12, 50, 208, 20);
             ShowFont();
             Button button_Font = new Button();
             button_Font.Text = "Font...";
-            button_Font.SetBounds(230, 46, 78, 24);
             button_Font.Click += new EventHandler(button_Font_Click);
-
-            Button button_OK = new Button();
-            button_OK.Text = "OK";
-            button_OK.SetBounds(230, 84, 78, 24);
-            button_OK.DialogResult = DialogResult.OK;
-            button_OK.Click += new EventHandler(button_OK_Click);
-            AcceptButton = button_OK;
-
-            Controls.AddRange(new Control[] { label_Model, comboBox_Model, label_Font, button_Font, button_OK });
+            DialogBoxLayout.Build(this, new Control[] { label_Model, comboBox_Model, label_Font, button_Font }, button_OK_Click);
         }
 
         void ShowFont()
@@ -77,6 +58,7 @@ namespace BCD160DN_SS
             Settings.SetTargetModel(i);
             Properties.Settings.Default.TargetModel = i;
             Settings.Font = font;
+            DialogResult = DialogResult.OK;
         }
     }
 }
