@@ -572,7 +572,8 @@ namespace BCD160DN_SS
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // 変更があったら、確認ダイアログを出して保存する。
-            ConfirmAndSave();
+            if (!ConfirmAndSave())
+                return;
 
             // The tabs are hidden while a file loads, to avoid redrawing them during the rebuild.
             tabControl1.Visible = false;
