@@ -77,9 +77,9 @@ namespace Calvelin.Scaner.SS
 
 
         /// <summary>
-        /// Any CTCSS or DCS entry also forces the audio type to file code "1", so that ToString
-        /// shows the tone. Modified is raised only when parsing succeeded and the shown text
-        /// changed.
+        /// A CTCSS or DCS entry whose tone parses also forces the audio type to file code "1", so
+        /// that ToString shows the tone. Modified is raised only when parsing succeeded and the
+        /// shown text changed.
         /// </summary>
         public override bool FromGui(string szArg)
         {
@@ -110,11 +110,10 @@ namespace Calvelin.Scaner.SS
                     // word is read as the lockout flag.
                     string szCCDCS = sz[0] + " " + sz[1];
                     string szCode = sz[0];
-                    if ((szCode == "CTCSS") || (szCode == "DCS") || (szCode == "CTCSS/DCS"))
+                    // A tone that does not parse leaves the audio type and lockout as they were.
+                    if (((szCode == "CTCSS") || (szCode == "DCS") || (szCode == "CTCSS/DCS")) && (bSuccess = CtcssDcs.FromGui(szCCDCS)))
                     {
                         AudioType.FromFile("1");
-
-                        bSuccess = CtcssDcs.FromGui(szCCDCS);
 
                         // With only two words the lockout keeps its current state.
                         if (sz.Length >= 3)

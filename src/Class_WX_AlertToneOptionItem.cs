@@ -93,21 +93,26 @@ namespace Calvelin.Scaner.SS
                 return true;
             }
             bool bResult = false;
-            // Unlike FromGui, spaces are not removed here before splitting.
-            string[] p = data.Split(new char[] { '=', '/' });
+            // The text is split as FromGui splits it, and each part is looked up in its list
+            // without changing the values.
+            string[] p = data.Replace(" ", "").Split(new char[] { '=', '/' });
             int n = p.Length;
+            if (p[0] == "Off")
+            {
+                return true;
+            }
 
             if (n >= 2)
             {
-                if (bResult = AlertTone.FromGui(p[1]))
+                if (bResult = AlertTone.GetGuiChoices().Contains(p[1]))
                 {
                     if (n >= 4)
                     {
-                        bResult = AlertVolume.FromGui(p[3]);
+                        bResult = AlertVolume.GetGuiChoices().Contains(p[3]);
                     }
                 }
             }
-            return true;
+            return bResult;
         }
         public override string dialogbox(string sz)
         {

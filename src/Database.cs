@@ -84,12 +84,13 @@ namespace Calvelin.Scaner.SS
 
         /// <summary>
         /// Starts from the defaults and reads each line into the node that knows its tag; lines
-        /// with an unknown tag are skipped.
+        /// with an unknown tag are skipped. A file that cannot be read leaves the data as it was.
         /// </summary>
         public static void Load(string path)
         {
+            string[] lines = File.ReadAllLines(path);
             Clear();
-            foreach (string line in File.ReadAllLines(path))
+            foreach (string line in lines)
             {
                 string[] p = line.Split('\t');
                 ParamDb_Node node = Nodes.FirstOrDefault(n => n.GetFileItemTags().Contains(p[0]));

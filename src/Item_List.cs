@@ -41,8 +41,7 @@ namespace Calvelin.Scaner.SS
         {
             int n = DefaultIndex;
 
-            // This bound uses <= while the other readers use <.
-            if ((0 <= value) && (value <= table.Length))
+            if ((0 <= value) && (value < table.Length))
             {
                 n = value;
             }

@@ -386,9 +386,9 @@ namespace Calvelin.Scaner.SS
                 UInt32 freq = FrequencyLib.ToUInt32(val);
                 if (FrequencyLib.IsValidated(freq, Accept0MHz))
                 {
-                    // A change of 1000 Hz or less is treated as no change: the stored value stays
-                    // and Modified is not set, yet the call still succeeds.
-                    if (Math.Abs((long)Frequency - (long)freq) > 1000)
+                    // A change below 100 Hz, what the four decimals of ToString drop, is treated as
+                    // no change: the stored value stays and Modified is not set.
+                    if (Math.Abs((long)Frequency - (long)freq) >= 100)
                     {
                         Frequency = freq;
                         owner.Modified = true;

@@ -115,9 +115,13 @@ namespace Calvelin.Scaner.SS
             {
                 String strError = null;
 
-                // A string Result means failure and is shown as the failure details. Any other
-                // Result counts as success.
-                if (e.Result != null && e.Result is String)
+                // An exception from the work, or a string Result, means failure and is shown as the
+                // failure details. Any other Result counts as success.
+                if (e.Error != null)
+                {
+                    strError = e.Error.Message;
+                }
+                else if (e.Result != null && e.Result is String)
                 {
                     strError = e.Result as String;
                 }
@@ -199,7 +203,8 @@ namespace Calvelin.Scaner.SS
             // Cancel_Button
             //
             resources.ApplyResources(this.Cancel_Button, "Cancel_Button");
-            this.Cancel_Button.DialogResult = DialogResult.Cancel;
+            // The button only asks the worker to stop; the dialog closes when the work ends.
+            this.Cancel_Button.DialogResult = DialogResult.None;
             this.Cancel_Button.Name = "Cancel_Button";
             this.Cancel_Button.TabStop = false;
             this.Cancel_Button.UseVisualStyleBackColor = true;

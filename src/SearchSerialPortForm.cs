@@ -83,7 +83,8 @@ namespace Calvelin.Scaner.SS {
                     break;
                 }
 
-                Worker.ReportProgress(0, new Report(progepcntg++));
+                // This port's share of the bar is full; the next port starts the next step.
+                Worker.ReportProgress(100);
             }
 
             if (string.IsNullOrEmpty(PortName)) {

@@ -92,6 +92,17 @@ namespace Tests
         }
 
         [Fact]
+        public void AFileThatCannotBeReadLeavesTheData()
+        {
+            Settings.TargetModel = TargetFamily.BC160J;
+            Database.Clear();
+            Edit();
+            Assert.Throws<FileNotFoundException>(() => Database.Load(Path.Combine(Path.GetTempPath(), "missing.ss_bc160j_wed")));
+            Assert.Equal("Police", Database.ChannelDatabase.SystemList[2].NameTag.ToString());
+            Assert.True(Database.IsModified());
+        }
+
+        [Fact]
         public void ServiceSearchLockoutsComeBackOnTheirOwnRanges()
         {
             Settings.TargetModel = TargetFamily.BC260J;

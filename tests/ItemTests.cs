@@ -83,6 +83,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AlertToneTextIsCheckedWithoutChangingTheValues()
+        {
+            var tone = new hpdbCFrequency(Database.ChannelDatabase.SystemList[0]).AlertTone;
+            Assert.True(tone.FromGui("Tone=3 / Volume=5"));
+            Assert.False(tone.IsValidated("Tone=12 / Volume=7"));
+            Assert.False(tone.IsValidated("Tone=4 / Volume=16"));
+            Assert.Equal("Tone=3 / Volume=5", tone.ToString());
+            Assert.True(tone.IsValidated("Tone=4 / Volume=Auto"));
+            Assert.True(tone.IsValidated("Off"));
+        }
+
+        [Fact]
         public void LinesShorterOrLongerThanTheirItemsKeepTheRest()
         {
             string path = Path.GetTempFileName();

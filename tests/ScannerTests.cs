@@ -107,6 +107,23 @@ namespace Tests
         }
 
         [Fact]
+        public void SearchFindsTheScannerAfterAPortThatDoesNotAnswer()
+        {
+            using (var scanner = new StandIn("BC260J-WED"))
+            {
+                var search = new SearchSerialPortForm(new[] { scanner.Port + ".none", scanner.Port });
+                var steps = new System.Collections.Generic.List<int>();
+                BackgroundWorker worker = Worker();
+                worker.ProgressChanged += (s, e) => { if (e.UserState != null) steps.Add(((Report)e.UserState).Stage); };
+                var args = new DoWorkEventArgs(null);
+                search.AsynchronizeMain(worker, args);
+                Assert.Null(args.Result);
+                Assert.Equal(scanner.Port, search.PortName);
+                Assert.Equal(new[] { 0, 1, 2 }, steps);
+            }
+        }
+
+        [Fact]
         public void RefusalsAndListEndsAreTold()
         {
             using (var scanner = new StandIn("BC160J-WED"))

@@ -550,7 +550,16 @@ namespace BCD160DN_SS
                         if (Result)
                         {
                             // データを、ファイルに保存する
-                            Database.Save(FileName);
+                            try
+                            {
+                                Database.Save(FileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                // A failed save stops the caller, so the unsaved data stays.
+                                SentinelMessage.Show(SntlMsgId.FailureSaveFile, ex.Message);
+                                Result = false;
+                            }
                         }
                         break;
 
@@ -594,13 +603,13 @@ namespace BCD160DN_SS
                 // The dialog starts with the current file name. If none is set, it starts empty.
                 if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    // FileName is set before the load. If the load throws, the title shows the new
-                    // name over the data that was there before.
-                    FileName = openFileDialog1.FileName;
                     // ファイルをオープンする。
-                    checkExt(FileName);
+                    checkExt(openFileDialog1.FileName);
 
-                    Database.Load(FileName);
+                    Database.Load(openFileDialog1.FileName);
+                    // FileName is set only after the load, so a file that fails to load is never
+                    // saved over with the data that was there before.
+                    FileName = openFileDialog1.FileName;
                     this.SetToControl();
                     ModifyTitle();
                 }
