@@ -550,16 +550,8 @@ namespace BCD160DN_SS
                         if (Result)
                         {
                             // データを、ファイルに保存する
-                            try
-                            {
-                                Database.Save(FileName);
-                            }
-                            catch (Exception ex)
-                            {
-                                // A failed save stops the caller, so the unsaved data stays.
-                                SentinelMessage.Show(SntlMsgId.FailureSaveFile, ex.Message);
-                                Result = false;
-                            }
+                            // A failed save gives false, so the caller stops and the data stays.
+                            Result = ProcedureSave(FileName);
                         }
                         break;
 
@@ -635,16 +627,21 @@ namespace BCD160DN_SS
             ProcedureSave(FileName);
         }
 
-        private void ProcedureSave(string FileName)
+        /// <summary>
+        /// Saves to FileName; a failure is shown and gives false.
+        /// </summary>
+        private bool ProcedureSave(string FileName)
         {
             try
             {
                 Database.Save(FileName);
                 ModifyTitle();
+                return true;
             }
             catch (Exception ex)
             {
                 SentinelMessage.Show(SntlMsgId.FailureSaveFile, ex.Message);
+                return false;
             }
         }
 
