@@ -153,6 +153,7 @@ namespace Calvelin.Scaner.SS
             if (control.Font.Size != Settings.Font.Size)
             {
                 control.Font = Settings.Font;
+                font_size = (int)Settings.Font.Size;
                 float p = control.RowHeadersWidth;
                 p /= oldsize;
                 // The cast binds before the multiply, so the quotient is cut to an integer before
@@ -269,6 +270,7 @@ namespace Calvelin.Scaner.SS
             if (control.Font.Size != Settings.Font.Size)
             {
                 control.Font = Settings.Font;
+                font_size = (int)Settings.Font.Size;
                 float p = control.RowHeadersWidth;
                 p /= oldsize;
                 control.RowHeadersWidth = (int)p * font_size;

@@ -73,7 +73,7 @@ namespace Calvelin.Scaner.SS
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             // A UserState Report moves to a new stage. Without one, ProgressPercentage is read as
-            // a percent within the current stage.
+            // a percent within the current stage, when the lists hold that stage.
             if (e.UserState != null)
             {
                 Report r = e.UserState as Report;
@@ -93,7 +93,7 @@ namespace Calvelin.Scaner.SS
                     progressBar1.Value = CurrentOffset;
                 }
             }
-            else
+            else if (ProgressPercentages.Count > CurrentStage)
             {
                 int offset = CurrentOffset;
 

@@ -477,15 +477,15 @@ namespace BCD160DN_SS
         }
 
         /// <summary>
-        /// Returns true only when the extension exactly matches the one expected for the current
-        /// target model. The comparison is case-sensitive.
+        /// Returns true only when the extension matches the one expected for the current target
+        /// model. The extension is lower-cased first, as at start-up.
         /// </summary>
         bool checkExt(string PathName)
         {
             bool Result=false;
 
             // ファイルをオープンする。
-            string pExt = Path.GetExtension(PathName);
+            string pExt = Path.GetExtension(PathName).ToLower();
             string Filter = getFileFilter();
             string[] pParm = Filter.Split('*');
 
@@ -596,7 +596,11 @@ namespace BCD160DN_SS
                 if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // ファイルをオープンする。
-                    checkExt(openFileDialog1.FileName);
+                    if (!checkExt(openFileDialog1.FileName))
+                    {
+                        SentinelMessage.Show(SntlMsgId.FailureLoadFile, openFileDialog1.FileName);
+                        return;
+                    }
 
                     Database.Load(openFileDialog1.FileName);
                     // FileName is set only after the load, so a file that fails to load is never
@@ -680,6 +684,7 @@ namespace BCD160DN_SS
                     // スキャナの機種選択ダイアログを表示する。
                     AccessHomePatrolForm f = new AccessHomePatrolForm(false, Properties.Settings.Default.ComPort);
                     f.ShowDialog();
+                    f.Dispose();
 
                     SetToControl();
 
@@ -706,6 +711,7 @@ namespace BCD160DN_SS
             {
                 AccessHomePatrolForm f = new AccessHomePatrolForm(true, Properties.Settings.Default.ComPort);
                 f.ShowDialog();
+                f.Dispose();
             }
 
         }
