@@ -203,10 +203,10 @@ namespace Calvelin.Scaner.SS
             {
                 return DialogResult.No;
             }
-            String strMsg = "Selected " + count.ToString() + " " + delete.Title.ToString() + "(s) will be cleared. OK?";
+            String strMsg = "Selected " + count.ToString() + " " + delete.Title + "(s) will be cleared. OK?";
             if (IsJapanMode())
             {
-                strMsg = "選択中の " + count.ToString() + " " + delete.Title.ToString() + "(s) は、クリアされます。よろしいですか?";
+                strMsg = "選択中の " + count.ToString() + " " + delete.Title + "(s) は、クリアされます。よろしいですか?";
             }
 
             return MessageBox.Show(strMsg, Settings.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);

@@ -81,8 +81,7 @@ namespace Calvelin.Scaner.SS {
         public override void AsynchronizeMain(BackgroundWorker Worker, DoWorkEventArgs Event) {
             Remote remotecontrol = null;
             try {
-                int step = 0;
-                Worker.ReportProgress(0, new Report(step++));
+                Worker.ReportProgress(0, new Report(0));
 
                 remotecontrol = new Remote();
                 remotecontrol.Open(PortName);

@@ -806,7 +806,7 @@ namespace Calvelin.Scaner.SS
                 // of a percent, +5 then /10 rounds. For example, i = 1 and sum = 3 gives (333 + 5)
                 // / 10 = 33. sum is never zero here because the loop body only runs when the list
                 // has entries.
-                int per = (int)(((i * 1000) / sum) + 5) / 10;
+                int per = (((i * 1000) / sum) + 5) / 10;
                 // Progress is reported only when the rounded percentage changes, so a long list
                 // does not flood the worker with identical reports.
                 if (per != perOld)
@@ -872,7 +872,7 @@ namespace Calvelin.Scaner.SS
                 i++;
                 // Same rounding as the lockout list: tenths of a percent plus 5, divided by 10.
                 // For example, 2 of 3 gives (666 + 5) / 10 = 67.
-                int per = (int)(((i * 1000) / sum) + 5) / 10;
+                int per = (((i * 1000) / sum) + 5) / 10;
                 if (per != perOld)
                 {
                     perOld = per;

@@ -260,7 +260,7 @@ namespace Calvelin.Scaner.SS
                             row[m].FromGui(sz.TrimEnd(' '));
                         }
                     }
-                    items.Add(control.Rows[n].Tag as TChildren);
+                    items.Add(Node);
                 }
             }
         }
@@ -632,8 +632,7 @@ namespace Calvelin.Scaner.SS
             {
                 if (d.FromGui(value))
                 {
-                    DataGridViewCell cel = control[column, row];
-                    cel.Value = d.ToString();
+                    c.Value = d.ToString();
                     refresh |= d.RefreshEditorRequest;
                 }
                 else

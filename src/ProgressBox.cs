@@ -101,7 +101,7 @@ namespace Calvelin.Scaner.SS
 
                 // Progress inside a stage is scaled to the stage's share and rounded. For offset
                 // 10, share 80 and 50%, the bar is 10+40=50.
-                int val = offset + (int)((((double)range * (double)e.ProgressPercentage) / 100) + 0.5);
+                int val = offset + (int)((((double)range * e.ProgressPercentage) / 100) + 0.5);
 
                 if (val > 100) val = 100;
 

@@ -179,7 +179,7 @@ namespace Calvelin.Scaner.SS {
                 }
             }
 
-            DialogResult = DialogResult. OK ;
+            DialogResult = DialogResult.OK;
             Close();
         }
 

@@ -44,8 +44,7 @@ namespace Calvelin.Scaner.SS
         /// </summary>
         public bool IsValid()
         {
-            int n = (int)value;
-            return (min <= n) && (n <= max);
+            return (min <= value) && (value <= max);
         }
         public override string ToString()
         {
@@ -53,7 +52,7 @@ namespace Calvelin.Scaner.SS
             if (IsValid())
             {
                 // Pads to six digits, so 1234 shows as "001234".
-                s = ((int)value).ToString("d06");
+                s = value.ToString("d06");
             }
             return s;
         }

@@ -219,16 +219,16 @@ namespace BCD160DN_SS
                 // Each wrapper links one control to one database field. The order inside each
                 // array matters only where code indexes into it, as the search-key combo boxes do.
                 GuiTextBoxs = new GuiTextBox[] {
-                    new GuiTextBox(textBox_ScanBankName1   , (TextboxItem)Database.ChannelDatabase.SystemList[0].NameTag),
-                    new GuiTextBox(textBox_ScanBankName2   , (TextboxItem)Database.ChannelDatabase.SystemList[1].NameTag),
-                    new GuiTextBox(textBox_ScanBankName3   , (TextboxItem)Database.ChannelDatabase.SystemList[2].NameTag),
-                    new GuiTextBox(textBox_ScanBankName4   , (TextboxItem)Database.ChannelDatabase.SystemList[3].NameTag),
-                    new GuiTextBox(textBox_ScanBankName5   , (TextboxItem)Database.ChannelDatabase.SystemList[4].NameTag),
-                    new GuiTextBox(textBox_ScanBankName6   , (TextboxItem)Database.ChannelDatabase.SystemList[5].NameTag),
-                    new GuiTextBox(textBox_ScanBankName7   , (TextboxItem)Database.ChannelDatabase.SystemList[6].NameTag),
-                    new GuiTextBox(textBox_ScanBankName8   , (TextboxItem)Database.ChannelDatabase.SystemList[7].NameTag),
-                    new GuiTextBox(textBox_ScanBankName9   , (TextboxItem)Database.ChannelDatabase.SystemList[8].NameTag),
-                    new GuiTextBox(textBox_ScanBankName10  , (TextboxItem)Database.ChannelDatabase.SystemList[9].NameTag),
+                    new GuiTextBox(textBox_ScanBankName1   , Database.ChannelDatabase.SystemList[0].NameTag),
+                    new GuiTextBox(textBox_ScanBankName2   , Database.ChannelDatabase.SystemList[1].NameTag),
+                    new GuiTextBox(textBox_ScanBankName3   , Database.ChannelDatabase.SystemList[2].NameTag),
+                    new GuiTextBox(textBox_ScanBankName4   , Database.ChannelDatabase.SystemList[3].NameTag),
+                    new GuiTextBox(textBox_ScanBankName5   , Database.ChannelDatabase.SystemList[4].NameTag),
+                    new GuiTextBox(textBox_ScanBankName6   , Database.ChannelDatabase.SystemList[5].NameTag),
+                    new GuiTextBox(textBox_ScanBankName7   , Database.ChannelDatabase.SystemList[6].NameTag),
+                    new GuiTextBox(textBox_ScanBankName8   , Database.ChannelDatabase.SystemList[7].NameTag),
+                    new GuiTextBox(textBox_ScanBankName9   , Database.ChannelDatabase.SystemList[8].NameTag),
+                    new GuiTextBox(textBox_ScanBankName10  , Database.ChannelDatabase.SystemList[9].NameTag),
                     new GuiTextBox(textBox_BcsLowerBand0   , Database.CustomBroadcastScreen.Bands[0].Lower),
                     new GuiTextBox(textBox_BcsLowerBand1   , Database.CustomBroadcastScreen.Bands[1].Lower),
                     new GuiTextBox(textBox_BcsLowerBand2   , Database.CustomBroadcastScreen.Bands[2].Lower),
@@ -249,10 +249,10 @@ namespace BCD160DN_SS
                     new GuiTextBox(textBox_BcsUpperBand7   , Database.CustomBroadcastScreen.Bands[7].Upper),
                     new GuiTextBox(textBox_BcsUpperBand8   , Database.CustomBroadcastScreen.Bands[8].Upper),
                     new GuiTextBox(textBox_BcsUpperBand9   , Database.CustomBroadcastScreen.Bands[9].Upper),
-                    new GuiTextBox(textBox_OpeningMessage1 , (TextboxItem)Database.GlobalOption.OpeningMessage[0]),
-                    new GuiTextBox(textBox_OpeningMessage2 , (TextboxItem)Database.GlobalOption.OpeningMessage[1]),
-                    new GuiTextBox(textBox_OpeningMessage3 , (TextboxItem)Database.GlobalOption.OpeningMessage[2]),
-                    new GuiTextBox(textBox_OpeningMessage4 , (TextboxItem)Database.GlobalOption.OpeningMessage[3])
+                    new GuiTextBox(textBox_OpeningMessage1 , Database.GlobalOption.OpeningMessage[0]),
+                    new GuiTextBox(textBox_OpeningMessage2 , Database.GlobalOption.OpeningMessage[1]),
+                    new GuiTextBox(textBox_OpeningMessage3 , Database.GlobalOption.OpeningMessage[2]),
+                    new GuiTextBox(textBox_OpeningMessage4 , Database.GlobalOption.OpeningMessage[3])
                 };
 
                 GuiCombBoxs = new GuiCombobox[]{
@@ -363,7 +363,7 @@ namespace BCD160DN_SS
                     // type gives null, and the next line fails on it.
                     hpdbConventional ConvSystem = Database.ChannelDatabase.SystemList[i] as hpdbConventional;
                     GuiGridPanel<hpdbSystem, hpdbCFrequency> gridview =
-                            new GuiGridPanel<hpdbSystem, hpdbCFrequency>(ConvSystem, ConvSystem.ChannelList, 100, true);
+                            new GuiGridPanel<hpdbSystem, hpdbCFrequency>(ConvSystem, ConvSystem.ChannelList, hpdbConventional.Channels, true);
                     gridview.SetToControl();
                     TabPage page = new TabPage("Bank " + (i + 1).ToString());
                     page.Controls.Add(gridview);
@@ -486,8 +486,6 @@ namespace BCD160DN_SS
 
             // ファイルをオープンする。
             string pExt = Path.GetExtension(PathName).ToLower();
-            string Filter = getFileFilter();
-            string[] pParm = Filter.Split('*');
 
             switch(Settings.TargetModel)
             {
