@@ -101,7 +101,7 @@ namespace Calvelin.Scaner.SS
                     int i;
                     if (int.TryParse(Parameter[1], out i))
                     {
-                        ss_CustomBcsBand b = this.SearchBank(i);
+                        ss_CustomBcsBand b = this.SearchBand(i);
                         if (b != null)
                         {
                             b.ReadFile(CmdTag, Parameter);
@@ -119,13 +119,13 @@ namespace Calvelin.Scaner.SS
             }
         }
 
-        private ss_CustomBcsBand SearchBank(int bankno)
+        private ss_CustomBcsBand SearchBand(int bandno)
         {
             // Band ids 1 to 10 map to list index id - 1. For example, id 10 gives index 9. Other
             // ids return null.
-            if (1 <= bankno && bankno <= 10)
+            if (1 <= bandno && bandno <= 10)
             {
-                return this.Bands[bankno - 1];
+                return this.Bands[bandno - 1];
             }
 
             return null;

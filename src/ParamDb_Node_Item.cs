@@ -342,11 +342,11 @@ namespace Calvelin.Scaner.SS
         /// This is the inverse of ToRmtString: the scanner value in 100 Hz units is multiplied back
         /// to Hz. A value that will not parse becomes 0.
         /// </summary>
-        public override void FromRmt(String a)
+        public override void FromRmt(String sz)
         {
             UInt32 ret;
 
-            if (UInt32.TryParse(a, out ret))
+            if (UInt32.TryParse(sz, out ret))
             {
                 Frequency = ret * 100;
             }
@@ -479,9 +479,9 @@ namespace Calvelin.Scaner.SS
             return szBuff;
         }
 
-        public override void FromRmt(String a)
+        public override void FromRmt(String sz)
         {
-            szBuff = a;
+            szBuff = sz;
         }
 
         public override Boolean FromGui(String sz)
@@ -703,9 +703,9 @@ namespace Calvelin.Scaner.SS
         /// <summary>
         /// The scanner and the file use the same plain decimal text.
         /// </summary>
-        public override void FromRmt(String a)
+        public override void FromRmt(String sz)
         {
-            FromFile(a);
+            FromFile(sz);
         }
 
         public override Boolean IsValidated(String sz)

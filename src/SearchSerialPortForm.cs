@@ -20,18 +20,18 @@ namespace Calvelin.Scaner.SS {
         protected override void Setup() {
             Text = Settings.ApplicationName;
             int[] percentage;
-            string[] strArray = new string[PortNames.Length + 1];
+            string[] messages = new string[PortNames.Length + 1];
 
             percentage = new int[PortNames.Length + 1];
             for (int i = 0; i < PortNames.Length; i++) {
-                strArray[i] = "Checking " + PortNames[i];
+                messages[i] = "Checking " + PortNames[i];
                 // Integer rounding to the nearest whole percent: 3 ports give (333 + 5) / 10 = 33
                 // each, 99 in all. PortNames needs at least one entry, since dividing by its
                 // length throws on zero.
                 percentage[i] = ((1000 / PortNames.Length) + 5) / 10;
             }
 
-            strArray[PortNames.Length] = "Complete";
+            messages[PortNames.Length] = "Complete";
 
             percentage[PortNames.Length] = 0;
 
@@ -42,7 +42,7 @@ namespace Calvelin.Scaner.SS {
 
             // Progress Messages
             ProgressMessages.Clear();
-            ProgressMessages.AddRange(strArray);
+            ProgressMessages.AddRange(messages);
             // Progresss Percentages
             ProgressPercentages.Clear();
             ProgressPercentages.AddRange(percentage);
@@ -50,13 +50,13 @@ namespace Calvelin.Scaner.SS {
 
         public override void AsynchronizeMain(BackgroundWorker Worker, DoWorkEventArgs Event) {
             Remote remotecontrol = null;
-            int progepcntg = 0;
+            int stage = 0;
             string Model = null;
 
             // One Remote is reused, opened and closed once per port.
             remotecontrol = new Remote();
             foreach (string PortName in PortNames) {
-                Worker.ReportProgress(0, new Report(progepcntg++));
+                Worker.ReportProgress(0, new Report(stage++));
                 {
                     try {
                         // Reset for each port so a name read on an earlier port cannot match here.
